@@ -53,7 +53,7 @@ namespace UnityEngine
 					return;
 				}
 				due.next += due.repeatRate;
-				this.Call(due.methodName, new object[0]);
+				this.SendMessage(due.methodName);
 			}
 		}
 
