@@ -66,6 +66,8 @@ public class UI_ReadyTests
 		this.Frame(3.5f);
 		Assert.Null(Application.loadedLevelName);
 		Assert.Equal(string.Empty, Crypto.usim);
+		this.Frame(3f);
+		Assert.Null(Application.loadedLevelName);
 		this.ready.SendMessage("GetUsim", "2");
 		this.Frame(0f);
 		Assert.Equal("2", Crypto.usim);

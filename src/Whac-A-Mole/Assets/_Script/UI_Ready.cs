@@ -262,7 +262,10 @@ public class UI_Ready : MonoBehaviour
 
 	private void NextScreen()
 	{
-		this.step++;
+		if (this.step < 1)
+		{
+			this.step++;
+		}
 	}
 
 	public void GetUsim(string index)
