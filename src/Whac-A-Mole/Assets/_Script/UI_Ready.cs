@@ -25,12 +25,11 @@ public class UI_Ready : MonoBehaviour
 		this.language = PlayerPrefs.GetInt("language");
 		Crypto.Init();
 		TextAsset textAsset = Resources.Load("gameID") as TextAsset;
-		string text = textAsset.text;
 		string sAppID = "<APP_ID_360>";
 		int sPaycode = 0;
 		string gameKey = string.Empty;
 		string key = string.Empty;
-		switch (text)
+		switch (textAsset.text)
 		{
 		case "360":
 			sAppID = "<APP_ID_360>";
@@ -249,14 +248,12 @@ public class UI_Ready : MonoBehaviour
 
 	private void Start()
 	{
-		int isContinue = PlayerPrefs.GetInt("IsContinue");
 		int sLevel = 0;
-		if (isContinue != 0)
+		if (PlayerPrefs.GetInt("IsContinue") != 0)
 		{
 			sLevel = Crypto.Load_int_key("n47");
 		}
-		string photoInfo_Name = SystemInfo.deviceUniqueIdentifier;
-		CmBillingAndroid.Instance.Log_LogIn(photoInfo_Name, sLevel);
+		CmBillingAndroid.Instance.Log_LogIn(SystemInfo.deviceUniqueIdentifier, sLevel);
 		base.InvokeRepeating("NextScreen", 2f, 1.5f);
 	}
 
@@ -277,7 +274,7 @@ public class UI_Ready : MonoBehaviour
 	private void OnGUI()
 	{
 		GUI.skin = this.basicSkin;
-		GUI.matrix = Matrix4x4.TRS(Vector3.zero, Quaternion.identity, new Vector3((float)Screen.width / 960f, (float)Screen.height / 640f, 1f));
+		GUI.matrix = Matrix4x4.TRS(Vector3.zero, Quaternion.identity, new Vector3(Screen.width / 960f, Screen.height / 640f, 1f));
 		if (this.step == 1)
 		{
 			if (this.usimCheck)
